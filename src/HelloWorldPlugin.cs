@@ -9,6 +9,8 @@ namespace HelloWorldPlugin
 {
 	public partial class HelloWorldPlugin : AbstractWebPlugin
 	{
+		private HelloWorldCustomControl _hwccMainControl;
+
 		public override void Initialize()
 		{
 			// Call plugin info
