@@ -38,20 +38,20 @@ namespace HelloWorldPlugin
 
 		public HelloWorldCustomControl()
 		{
-			// Plugin must be set before any lifecycle method runs, since each one logs through it.
+			// Without a Plugin, as when placed by its markup, the control runs but does not log.
 			Plugin = null;
 			PluginHost = null;
 		}
 
 		public void InitializeControl()
 		{
-			Plugin.Log(LogLevel.INFO, "InitializeControl");
+			Plugin?.Log(LogLevel.INFO, "InitializeControl");
 			CreateChildControls();
 		}
 
 		public void InitializeHelloWorldLabelData()
 		{
-			Plugin.Log(LogLevel.INFO, "InitializeHelloWorldLabelData");
+			Plugin?.Log(LogLevel.INFO, "InitializeHelloWorldLabelData");
 			_helloworldLabel = new Label
 			                   	{
 			                   		ID = "helloworldlabel",
@@ -61,7 +61,7 @@ namespace HelloWorldPlugin
 
 		protected override void CreateChildControls()
 		{
-			Plugin.Log(LogLevel.INFO, "CreateChildControls");
+			Plugin?.Log(LogLevel.INFO, "CreateChildControls");
 			// Clearing first keeps a second call, such as from InitializeControl, from adding a
 			// duplicate label.
 			Controls.Clear();
@@ -72,7 +72,7 @@ namespace HelloWorldPlugin
 
 		protected override void Render(HtmlTextWriter output_)
 		{
-			Plugin.Log(LogLevel.INFO, "Render");
+			Plugin?.Log(LogLevel.INFO, "Render");
 			// Only the label is rendered, so no outer span wraps it and other child controls are
 			// not drawn.
 			_helloworldLabel.RenderControl(output_);

@@ -28,6 +28,13 @@ namespace HelloWorldPlugin.Tests
 			Assert.Single(control.Controls);
 			Assert.StartsWith("INFO: Initialize\nINFO: GetOutput\nINFO: InitializeControl\n", _log.ToString());
 			Assert.EndsWith("INFO: InitializeHelloWorldLabelData\nINFO: Render\n", _log.ToString());
+
+			// Placed by its markup, only the constructor runs and no Plugin is set
+			var placed = new HelloWorldCustomControl();
+			Assert.Single(placed.Controls);
+			html = new StringWriter();
+			placed.RenderControl(new HtmlTextWriter(html));
+			Assert.Equal("<span id=\"helloworldlabel\">Hello World</span>", html.ToString());
 		}
 
 		[Fact]
